@@ -167,7 +167,7 @@ namespace BTSDecompress
 			useFieldSeperatorCheckBox.Checked = c.sqlQuery.UseFieldSeparator;
 			blankLineCheckBox.Checked = c.sqlQuery.BlankLineBetweenRecords;
 			wordWrapMenuItem.Checked = c.sqlQuery.WordWrap;
-			maxNrOfRecords.SelectedItem = c.sqlQuery.ShowMaxNrOfRecords;
+			maxNrOfRecords.SelectedItem = c.sqlQuery.ShowMaxNrOfRecords.ToString();
 
 			FillNamespaces();
 
@@ -262,14 +262,12 @@ namespace BTSDecompress
             query += string.Format("{0}\r\n", text[i]);
           }
 
-				// CommandText gets the whole accumulated query each time, not just this line. With
-				// three query lines, the first is appended three times, the second twice and the
-				// third once.
+				// CommandText is kept equal to the query accumulated so far.
 				if (!text[i].StartsWith("--"))
 				{
 					qeuryStarted = true;
 					query += string.Format("{0}\r\n", text[i]);
-					c.sqlQuery.CommandText += query;
+					c.sqlQuery.CommandText = query;
 				}
 
         // Setting header lines are matched on their first 31 characters, lower-cased and trimmed
