@@ -51,7 +51,8 @@ namespace BTSDecompress.ClassLibrary
       UseFieldSeparator = false;
       BlankLineBetweenRecords = false;
       WordWrap = false;
-      ShowMaxNrOfRecords = 0;
+      // The GUI's default row limit, one of the values its list offers.
+      ShowMaxNrOfRecords = 10;
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ namespace BTSDecompress
     {
       InitializeComponent();
 
-      lblProduct.Text = string.Format("{0}\r\nVersion {1}", Application.ProductName, Application.ProductVersion);
+      lblProduct.Text = string.Format("{0}\r\nVersion {1}", Application.ProductName, GetType().Assembly.GetName().Version);
     }
   }
 }

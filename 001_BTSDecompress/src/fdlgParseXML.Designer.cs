@@ -31,6 +31,7 @@ namespace BTSDecompress
       this.xmlTextBox = new System.Windows.Forms.TextBox();
       this.parseButton = new System.Windows.Forms.Button();
       this.resultTextBox = new System.Windows.Forms.TextBox();
+      this.closeButton = new System.Windows.Forms.Button();
       this.SuspendLayout();
       // 
       // xmlTextBox
@@ -70,15 +71,28 @@ namespace BTSDecompress
       this.resultTextBox.TabIndex = 2;
       this.resultTextBox.WordWrap = false;
       // 
+      // closeButton
+      // 
+      this.closeButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+      this.closeButton.Location = new System.Drawing.Point(597, 455);
+      this.closeButton.Name = "closeButton";
+      this.closeButton.Size = new System.Drawing.Size(75, 23);
+      this.closeButton.TabIndex = 3;
+      this.closeButton.Text = "Close";
+      this.closeButton.UseVisualStyleBackColor = true;
+      // 
       // fdlgParseXML
       // 
       this.AcceptButton = this.parseButton;
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.ClientSize = new System.Drawing.Size(684, 461);
+      this.CancelButton = this.closeButton;
+      this.ClientSize = new System.Drawing.Size(684, 490);
       this.Controls.Add(this.xmlTextBox);
       this.Controls.Add(this.parseButton);
       this.Controls.Add(this.resultTextBox);
+      this.Controls.Add(this.closeButton);
       this.Name = "fdlgParseXML";
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "Parse XML";
@@ -92,5 +106,6 @@ namespace BTSDecompress
     private System.Windows.Forms.TextBox xmlTextBox;
     private System.Windows.Forms.Button parseButton;
     private System.Windows.Forms.TextBox resultTextBox;
+    private System.Windows.Forms.Button closeButton;
   }
 }

@@ -25,6 +25,7 @@ namespace BTSDecompress
         StringBuilder text = new StringBuilder();
         XmlWriterSettings settings = new XmlWriterSettings();
         settings.Indent = true;
+        settings.OmitXmlDeclaration = true;
         using (XmlWriter writer = XmlWriter.Create(text, settings))
         {
           doc.Save(writer);
