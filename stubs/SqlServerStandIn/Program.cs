@@ -193,7 +193,8 @@ class Session
       }
       ResultSet(new[] { "database_name", "dbid", "create_date" }, rows);
       Done(0xFF, 0x0011, 0xE0, rows.Count);
-      Token(0x79, () => { }, 4);
+      w.Write((byte)0x79);    // RETURNSTATUS 0
+      w.Write(0);
       Done(0xFE, 0, 0xE0, 0);
       return;
     }
@@ -209,7 +210,6 @@ class Session
       sql = sql.Remove(top.Index, top.Length).Insert(top.Index, "SELECT").TrimEnd().TrimEnd(';') + "\nLIMIT " + top.Groups[1].Value;
     }
 
-    long count = 0;
     try
     {
       using SqliteCommand command = db.CreateCommand();
@@ -228,8 +228,7 @@ class Session
           rows.Add(row);
         }
         ResultSet(names, rows);
-        count = rows.Count;
-        Done(0xFD, 0x0011, 0xC1, count);
+        Done(0xFD, 0x0011, 0xC1, rows.Count);
       } while (reader.NextResult());
       Done(0xFD, 0, 0xC1, 0);
     }
@@ -322,11 +321,10 @@ class Session
     w.Write(count);
   }
 
-  /// <summary>A token whose body is preceded by its USHORT length, or a fixed length body.</summary>
-  void Token(byte token, Action body, int fixedLength = -1)
+  /// <summary>A token whose body is preceded by its USHORT length.</summary>
+  void Token(byte token, Action body)
   {
     w.Write(token);
-    if (fixedLength >= 0) { w.Write(new byte[fixedLength]); return; }
     long start = tokens.Position;
     w.Write((ushort)0);
     body();
