@@ -46,7 +46,8 @@ namespace BTSDecompress.ClassLibrary
       HideOuterXMLTag = false;
       HideContextPropertyNames = false;
       ShowComments = false;
-      SaveSettings = false;
+      // The GUI saves its settings with a query unless told not to.
+      SaveSettings = true;
       ShowColumnNames = false;
       UseFieldSeparator = false;
       BlankLineBetweenRecords = false;

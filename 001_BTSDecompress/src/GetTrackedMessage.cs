@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using log4net;
@@ -88,9 +89,17 @@ namespace BTSDecompress
 
 			try
 			{
-				// With record protection on, the query text is rewritten using the chosen row
-				// limit before it runs. The rewritten text replaces what is shown in the editor.
-				if (_RecordProtection)
+				// With record protection on, the text that runs (the selection, if there is one) is
+				// rewritten using the chosen row limit before it runs. The rewritten text replaces it
+				// in the editor, and a selection stays selected.
+				if (_RecordProtection && c.Query.SelectionLength > 0)
+				{
+					int start = c.Query.SelectionStart;
+					string selected = Utils.PreProcessQuery(c.Query.SelectedText, Convert.ToInt16(maxNrOfRecords.SelectedItem));
+					c.Query.SelectedText = selected;
+					c.Query.Select(start, selected.Length);
+				}
+				else if (_RecordProtection)
 				{
             c.Query.Text = Utils.PreProcessQuery(c.Query.Text, Convert.ToInt16(maxNrOfRecords.SelectedItem));
 				}
@@ -116,9 +125,9 @@ namespace BTSDecompress
     {
 			log.Debug(string.Format("BEGIN - {0}", MethodBase.GetCurrentMethod().ToString()));
 
-			if (GetCurrentQueryControl().IsDirty)
+			if (querytabControl.TabPages.Cast<TabPage>().Any(t => ((QueryControl)t.Controls[0]).IsDirty))
       {
-        DialogResult result = MessageBox.Show("The current query has not been saved. Are you sure you want to close the application?", "BTSDecompress",
+        DialogResult result = MessageBox.Show("A query has not been saved. Are you sure you want to close the application?", "BTSDecompress",
                                               MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
         if (result == DialogResult.No)
         {
@@ -163,6 +172,7 @@ namespace BTSDecompress
 			hideInnerOuterXmlCheckBox.Checked = c.sqlQuery.HideOuterXMLTag;
 			hideContextPropertyNamesCheckBox.Checked = c.sqlQuery.HideContextPropertyNames;
 			showCommentsCheckBox.Checked = c.sqlQuery.ShowComments;
+			saveSettingsCheckBox.Checked = c.sqlQuery.SaveSettings;
 			showColumnNamesCheckBox.Checked = c.sqlQuery.ShowColumnNames;
 			useFieldSeperatorCheckBox.Checked = c.sqlQuery.UseFieldSeparator;
 			blankLineCheckBox.Checked = c.sqlQuery.BlankLineBetweenRecords;
@@ -606,8 +616,8 @@ namespace BTSDecompress
 
     private void GetTrackedMessage_FormClosing(object sender, FormClosingEventArgs e)
     {
-      // Closing is cancelled when the user declines to discard the current tab. Only the selected
-      // tab is checked.
+      // Closing is cancelled when the user declines to discard the unsaved tabs. Every tab is
+      // checked.
       e.Cancel = !Exit();
     }
         
@@ -652,6 +662,7 @@ namespace BTSDecompress
     {
       fdlgParseXML xmlDialog = new fdlgParseXML();
       xmlDialog.ShowDialog();
+      xmlDialog.Dispose();
     }
 
     private void SaveAsMenuItem_Click(object sender, EventArgs e)
@@ -768,8 +779,9 @@ namespace BTSDecompress
 		}
 
 		/// <summary>
-		/// Save All writes each dirty tab from its stored sqlQuery, without rereading the form
-		/// controls. Only the tab that was last deselected or saved has up-to-date settings.
+		/// Save All writes each dirty tab's editor text with its stored settings, without rereading
+		/// the form controls. Only the tab that was last deselected or saved has up-to-date settings.
+		/// A tab without a file yet stays unsaved and dirty.
 		/// </summary>
 		private void SaveAllFiles()
 		{
@@ -777,8 +789,9 @@ namespace BTSDecompress
 			foreach (TabPage t in querytabControl.TabPages)
 			{
 				query = (QueryControl)t.Controls[0];
-				if (query.IsDirty)
+				if (query.IsDirty && query.CurrentFile != "")
 				{
+					query.sqlQuery.CommandText = query.Query.Text;
 					if (query.sqlQuery.SaveSettings)
 					{
 						File.WriteAllText(query.CurrentFile, query.sqlQuery.FullText);
@@ -825,6 +838,8 @@ namespace BTSDecompress
       }
 
       LoadQuery();
+      // The whole query is saved, also when only a part of it is selected.
+      c.sqlQuery.CommandText = c.Query.Text;
 
     	if (c.sqlQuery.SaveSettings)
       {
@@ -865,6 +880,8 @@ namespace BTSDecompress
       }
 
       LoadQuery();
+      // The whole query is saved, also when only a part of it is selected.
+      c.sqlQuery.CommandText = c.Query.Text;
 
 			if (c.sqlQuery.SaveSettings)
       {
@@ -906,6 +923,7 @@ namespace BTSDecompress
 
       AboutBox dialog = new AboutBox();
       dialog.ShowDialog();
+      dialog.Dispose();
 
       log.Debug(string.Format("END - {0}", MethodBase.GetCurrentMethod().ToString()));
     }
@@ -935,6 +953,7 @@ namespace BTSDecompress
 
 				SetDirty(true);
 			}
+			dialog.Dispose();
 
 			log.Debug(string.Format("END - {0}", MethodBase.GetCurrentMethod().ToString()));
 		}
