@@ -198,14 +198,14 @@ namespace BTSDecompress
 		/// Paths are compared with ordinal string equality, so the same file reached by a different
 		/// case or path form opens a second tab.
 		/// </summary>
-		private TabPage GetExistingTabPage(string File)
+		private TabPage GetExistingTabPage(string file)
 		{
 			QueryControl query;
 
 			foreach (TabPage t in querytabControl.TabPages)
 			{
 				query = (QueryControl)t.Controls[0];
-				if (query.CurrentFile == File)
+				if (query.CurrentFile == file)
 					return t;
 			}
 
@@ -257,7 +257,7 @@ namespace BTSDecompress
 
 			string query = "";
 
-			bool qeuryStarted = false;
+			bool queryStarted = false;
 
 			string[] text = File.ReadAllLines(@file);
 
@@ -267,7 +267,7 @@ namespace BTSDecompress
 			{
           // Comment lines before the first non-comment line are kept only when showComments is
           // set. Once the query has started, every comment line is kept.
-          if (text[i].StartsWith("--") && (showComments || qeuryStarted))
+          if (text[i].StartsWith("--") && (showComments || queryStarted))
           {
             query += string.Format("{0}\r\n", text[i]);
           }
@@ -275,7 +275,7 @@ namespace BTSDecompress
 				// CommandText is kept equal to the query accumulated so far.
 				if (!text[i].StartsWith("--"))
 				{
-					qeuryStarted = true;
+					queryStarted = true;
 					query += string.Format("{0}\r\n", text[i]);
 					c.sqlQuery.CommandText = query;
 				}
