@@ -190,8 +190,7 @@ namespace BTSDecompress
 		/// </summary>
 		private QueryControl GetCurrentQueryControl()
 		{
-			TabPage ActiveSelectedTab = querytabControl.SelectedTab;
-			return (QueryControl) ActiveSelectedTab.Controls[0];
+			return (QueryControl)querytabControl.SelectedTab.Controls[0];
 		}
 
 		/// <summary>
@@ -259,7 +258,7 @@ namespace BTSDecompress
 
 			bool queryStarted = false;
 
-			string[] text = File.ReadAllLines(@file);
+			string[] text = File.ReadAllLines(file);
 
 			c = GetCurrentQueryControl();
 
@@ -307,9 +306,9 @@ namespace BTSDecompress
               // or a prefix already in the dictionary, lands in the catch and shows a message
               // instead of aborting the load.
               string[] ns = text[i].Substring(33).Split(' ');
-              c.sqlQuery.Namespaces.Add(ns[0].ToString(), ns[1].ToString());
+              c.sqlQuery.Namespaces.Add(ns[0], ns[1]);
 							ListViewItem lvi = new ListViewItem();
-							lvi.Text = string.Format("{0}: {1}", ns[0].ToString(), ns[1].ToString());
+							lvi.Text = string.Format("{0}: {1}", ns[0], ns[1]);
 							namespacesListView.Items.Add(lvi);
 						}
             catch (Exception ex)
@@ -407,17 +406,13 @@ namespace BTSDecompress
 			log.Debug(string.Format("BEGIN - {0}", MethodBase.GetCurrentMethod().ToString()));
 
 			TabPage page = new TabPage("New Query.sql");
-			page.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-											| System.Windows.Forms.AnchorStyles.Left)
-											| System.Windows.Forms.AnchorStyles.Right)));
+			page.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
 			QueryControl query = new QueryControl();
 			query.Location = new System.Drawing.Point(-1, 0);
 			query.Size = new System.Drawing.Size(page.Size.Width, page.Size.Height);
       
-			query.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-																						| System.Windows.Forms.AnchorStyles.Left)
-																						| System.Windows.Forms.AnchorStyles.Right)));
+			query.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
 
 			page.Controls.Add(query);
@@ -467,17 +462,13 @@ namespace BTSDecompress
 			}
 
 			tabPage = new TabPage("New Query.sql");
-			tabPage.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-												| System.Windows.Forms.AnchorStyles.Left)
-												| System.Windows.Forms.AnchorStyles.Right)));
+			tabPage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
 			QueryControl query = new QueryControl();
 			query.Location = new System.Drawing.Point(-1, 0);
 			query.Size = new System.Drawing.Size(tabPage.Size.Width, tabPage.Size.Height);
       
-			query.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-																						| System.Windows.Forms.AnchorStyles.Left)
-																						| System.Windows.Forms.AnchorStyles.Right)));
+			query.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
 
 			tabPage.Controls.Add(query);
