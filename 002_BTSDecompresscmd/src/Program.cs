@@ -34,7 +34,7 @@ namespace BTSDecompress_cmd
             // Grab sql from file, if provided
             Utils.LoadFile(query);
             // Declare datatable variable that receives the query results
-            System.Data.DataTable returnTable = new System.Data.DataTable();
+            System.Data.DataTable returnTable;
             // Run the query against the database
             string returnString = Utils.ExecuteQuery(query, out returnTable);
 
